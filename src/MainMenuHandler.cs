@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MainMenuHandler : MonoBehaviour
+{
+    public static int levelIndex;
+}
