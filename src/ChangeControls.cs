@@ -43,9 +43,7 @@ public class ChangeControls : MonoBehaviour
 
             }
 
-                // For level 2 this test fails, so the else branch below also runs after the level
-                // 2 block.
-                if (MainMenuHandler.levelIndex == 1)
+                else if (MainMenuHandler.levelIndex == 1)
             {
                 
                 Human.GetComponent<MThirdPersonInput>().enabled = true;
