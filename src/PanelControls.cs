@@ -15,6 +15,7 @@ public class PanelControls : MonoBehaviour
     public void GamePaused()
     {
         PausePanel.SetActive(true);
+        Time.timeScale = 0f;
         AdsManagerCustom.instance.onGamePaused();
     }
 
@@ -28,6 +29,7 @@ public class PanelControls : MonoBehaviour
 
     public void Restart()
     {
+        Time.timeScale = 1f;
         // A non-additive load finishes at the start of the next frame, so the ad call below still
         // runs.
         SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
