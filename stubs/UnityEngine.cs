@@ -47,7 +47,7 @@ namespace UnityEngine
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
 			var source = original as GameObject;
-			var clone = new GameObject(source.name + "(Clone)") { tag = source.tag, layer = source.layer };
+			var clone = new GameObject(source.name + "(Clone)");
 			clone.transform.position = position;
 			foreach (var component in source.components.Skip(1))
 				clone.Add((Component)component.MemberwiseClone());
