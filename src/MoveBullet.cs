@@ -12,7 +12,7 @@ public class MoveBullet : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Moves at most 1 unit per frame, so the speed depends on frame rate.
-        transform.position = Vector3.MoveTowards(transform.position, player.transform.position, 1f);
+        // Moves at most 50 units a second (1 a frame at 50 frames a second), whatever the frame rate.
+        transform.position = Vector3.MoveTowards(transform.position, player.transform.position, 50f * Time.deltaTime);
     }
 }

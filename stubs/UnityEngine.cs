@@ -36,7 +36,7 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		public static float time;
+		public static float time, deltaTime;
 		public static float timeScale = 1f;
 	}
 
@@ -158,7 +158,7 @@ namespace UnityEngine
 
 		public static void Frame(float deltaTime)
 		{
-			Time.time += deltaTime * Time.timeScale;
+			Time.time += Time.deltaTime = deltaTime * Time.timeScale;
 			foreach (var script in Live.OfType<MonoBehaviour>().Where(s => s.enabled).ToList())
 			{
 				if (started.Add(script))
