@@ -3,14 +3,12 @@ using UnityEngine;
 
 public class EnemyController : MonoBehaviour
 {
-	// Token: 0x06000586 RID: 1414 RVA: 0x000081E0 File Offset: 0x000063E0
 	private void Start()
 	{
 		this.anim = base.GetComponent<Animator>();
 		this.player = GameObject.FindGameObjectWithTag("myPlayer");
 	}
 
-	// Token: 0x06000587 RID: 1415 RVA: 0x000362E4 File Offset: 0x000344E4
 	private void Update()
 	{
 		// Fires only when activated, the PlayerHealth on this object is not dead, and nothing lies
@@ -24,7 +22,6 @@ public class EnemyController : MonoBehaviour
 		}
 	}
 
-	// Token: 0x06000588 RID: 1416 RVA: 0x00036360 File Offset: 0x00034560
 	private void ShootPlayer()
 	{
 		base.transform.LookAt(this.player.transform);
@@ -34,25 +31,18 @@ public class EnemyController : MonoBehaviour
 		UnityEngine.Object.Destroy(obj, 1f);
 	}
 
-	// Token: 0x0400136E RID: 4974
 	private GameObject player;
 
-	// Token: 0x0400136F RID: 4975
 	private Animator anim;
 
-	// Token: 0x04001370 RID: 4976
 	public GameObject bullet;
 
-	// Token: 0x04001371 RID: 4977
 	public float fireRate = 0.5f;
 
-	// Token: 0x04001372 RID: 4978
 	public bool isActivated;
 
-	// Token: 0x04001373 RID: 4979
 	private float nextFire;
 
-	// Token: 0x04001374 RID: 4980
 	[SerializeField]
 	private Transform GunPos;
 }

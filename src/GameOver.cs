@@ -3,7 +3,6 @@ using UnityEngine;
 
 public class GameOver : MonoBehaviour
 {
-	// Token: 0x06000589 RID: 1417 RVA: 0x000083EA File Offset: 0x000065EA
 	private void OnTriggerEnter(Collider other)
 	{
 		if (other.gameObject.layer == 20)
@@ -14,7 +13,6 @@ public class GameOver : MonoBehaviour
 		}
 	}
 
-	// Token: 0x0600058A RID: 1418 RVA: 0x0000841F File Offset: 0x0000661F
 	private IEnumerator GameOverFunction()
 	{
 		yield return new WaitForSeconds(2f);
@@ -22,6 +20,5 @@ public class GameOver : MonoBehaviour
 		yield break;
 	}
 
-	// Token: 0x04001375 RID: 4981
 	public GameObject GameOverPanel;
 }
