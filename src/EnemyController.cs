@@ -26,9 +26,8 @@ public class EnemyController : MonoBehaviour
 	{
 		base.transform.LookAt(this.player.transform);
 		this.anim.Play("Shoot");
-		GameObject obj = UnityEngine.Object.Instantiate<GameObject>(this.bullet, this.GunPos.transform.position, Quaternion.identity);
 		// Each bullet is destroyed one second after spawning.
-		UnityEngine.Object.Destroy(obj, 1f);
+		Destroy(Instantiate(this.bullet, this.GunPos.position, Quaternion.identity), 1f);
 	}
 
 	private GameObject player;
